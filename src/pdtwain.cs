@@ -17,8 +17,7 @@ namespace pdtwain
         d.Scan(ref raw);
         if (raw.Length > 0)
         {
-          Bitmap img = new Bitmap(new System.IO.MemoryStream(raw));
-          return Document.FromImage(img);
+          return Document.FromImage(new Bitmap(new System.IO.MemoryStream(raw)));
         }
         else return null;
       }
